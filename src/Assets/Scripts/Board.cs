@@ -80,6 +80,7 @@ public class Board : NetworkBehaviour
     void GenerateTile(Vector3 thisVec)
     {
         Tile test = Instantiate(_tilePrefab, thisVec, Quaternion.identity);
+        _spawnedTile = test;
         BootstrapNetworkManager.SpawnObj(test.GameObject());
         ClientStoreTile(test);
     }
