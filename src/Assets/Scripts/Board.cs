@@ -1,11 +1,7 @@
 using System.Collections.Generic;
-using FishNet.Component.Transforming;
 using FishNet.Object;
 using Unity.VisualScripting;
 using UnityEngine;
-using UnityEngine.SocialPlatforms.Impl;
-using UnityEngine.UIElements;
-using Vector3 = UnityEngine.Vector3;
 
 public class Board : NetworkBehaviour
 {
