@@ -75,10 +75,10 @@ public class Board : NetworkBehaviour
     [ServerRpc]
     void GenerateTile(Vector3 thisVec)
     {
-        Tile test = Instantiate(_tilePrefab, thisVec, Quaternion.identity);
-        _spawnedTile = test;
-        BootstrapNetworkManager.SpawnObj(test.GameObject());
-        ClientStoreTile(test);
+        Tile tile = Instantiate(_tilePrefab, thisVec, Quaternion.identity);
+        _spawnedTile = tile;
+        BootstrapNetworkManager.SpawnObj(tile.GameObject());
+        ClientStoreTile(tile);
     }
 
     [ObserversRpc]
@@ -109,15 +109,15 @@ public class Board : NetworkBehaviour
                 
                 if (z > 0)
                 {
-                    var realVal = z % 2 - 1;
-                    if (realVal == 0 || x > 0)
+                    var rowOffset = z % 2 - 1;
+                    if (rowOffset == 0 || x > 0)
                     {
-                        _spawnedTile.SetAdjacency("SL", tileStore[realVal + x]);
+                        _spawnedTile.SetAdjacency("SL", tileStore[rowOffset + x]);
                     }
 
-                    if (realVal == -1 || x < 7)
+                    if (rowOffset == -1 || x < 7)
                     {
-                        _spawnedTile.SetAdjacency("SR", tileStore[realVal + 1 + x]);
+                        _spawnedTile.SetAdjacency("SR", tileStore[rowOffset + 1 + x]);
                     }
                 }
                 if (x > 0)
